@@ -135,7 +135,7 @@ namespace Muusikamalu
                 /// 127 in the first field, followed by English and Estonian names. Entries are
                 /// grouped by eight per family, in the General MIDI order.
                 /// </summary>
-                public static (int, string, string)[] MidiInstruments =
+                public static (int, string, string name)[] MidiInstruments =
                                                     {
                                                         (0,  "Acoustic Grand Piano", "Klaver"),
                                                         (1,  "Bright Acoustic Piano", "Heleda Tonaalsusega Klaver"),
@@ -286,7 +286,7 @@ namespace Muusikamalu
                 /// Index 1 is a pause, not a sound. Code reading a note number must keep it within
                 /// 0 to 81 before indexing.
                 /// </summary>
-                public static (int, string, string, string)[] MidiRhytmInstruments =
+                public static (int, string, string usersName, string noteName)[] MidiRhytmInstruments =
                                                     {
 
                                                         (0, "","","" ),
@@ -391,7 +391,7 @@ namespace Muusikamalu
                 /// value to keep that order. Labels such as "3/2+1/3" describe the sum: 3/2 + 1/3 =
                 /// 11/6.
                 /// </summary>
-                public static (int duration, int durationDenominator, string name)[] DurationsList =
+                public static (int numerator, int denominator, string name)[] DurationsList =
                                                     {
 
                                                         (24,1,"24 "),
@@ -441,7 +441,7 @@ namespace Muusikamalu
                 /// length alone cannot tell them apart. The last entry's text means no metre, but
                 /// it still carries a length of 4.
                 /// </summary>
-                public static (int commonMeasureNumerator, int commonMeasureDenominator, string name)[] CommonMeasures =
+                public static (int numerator, int denominator, string name)[] CommonMeasures =
                                                     {
                                                         (4, 1," 2/2"),
                                                         (4, 1," 4/4"),
@@ -597,7 +597,7 @@ namespace Muusikamalu
                 /// and "H" against English "Bb" and "B". Each pitch class appears exactly twice,
                 /// major first.
                 /// </summary>
-                public static (int, int, string, string)[] CompKeysModesKeyNames =
+                public static (int, int, string bachKeyName, string keyName)[] CompKeysModesKeyNames =
                             {
 
                         (0, 0, "C Major","C Major"), (0, 1, "C Minor","C Minor"),

@@ -23,7 +23,7 @@ namespace Muusikamalu {
         /// <summary>
         /// Pairs of (history index, save path) marking which history slots match a saved file.
         /// </summary>
-        public List<(int, string)> savedHistoryIs = new List<(int, string)>();   //SaveIndexes mapping to Save path
+        public List<(int histI, string)> savedHistoryIs = new List<(int, string)>();   //SaveIndexes mapping to Save path
 
         /// <summary>
         /// Readwrite infoväljad tagasisõiduks

@@ -589,7 +589,7 @@ public class MusicComposition:AppSettings<MusicComposition>
                         // vTimerBreaks has one entry more than the voice has chords, so the last
                         // entry is the voice's end and has no chord.
                         isEnd = j == this.vTimerBreaks[i].Count - 1;
-                        voiceState = j == 0 ? EnumVoiceState.Starting : isEnd ? EnumVoiceState.Ending : EnumVoiceState.Continuing;
+                        voiceState = j == 0 ? EnumVoiceState.Beginning : isEnd ? EnumVoiceState.Ending : EnumVoiceState.Continuing;
                         m = isEnd ? null : vo[i][j];
                         isArp = m != null && m.arp != null;
                         isTrill = m != null && m.trill != null;
@@ -734,7 +734,7 @@ public class MusicComposition:AppSettings<MusicComposition>
                         activeChordInd[j] = -1;
                         activeChordInd[j+4] = -1;
                     }
-                    if (tBreak.s[j] == EnumVoiceState.Starting || tBreak.s[j] == EnumVoiceState.Continuing ||
+                    if (tBreak.s[j] == EnumVoiceState.Beginning || tBreak.s[j] == EnumVoiceState.Continuing ||
                         tBreak.s[j] == EnumVoiceState.Arp || tBreak.s[j] == EnumVoiceState.Trill || tBreak.s[j] == EnumVoiceState.Staccato)
                     {
                         activeChordInd[j] = tBreak.ind[j];
@@ -955,7 +955,7 @@ public class MusicComposition:AppSettings<MusicComposition>
             EnumRepeat currRep = currBreakInfo.repeat.state;
             // Outside a repeat, or on the first pass at a repeat begin, stepping back is a plain
             // move to the previous break.
-            if (currRep == EnumRepeat.None || currRep == EnumRepeat.Ignore || (currRep == EnumRepeat.Begin && repNr == 1))
+            if (currRep == EnumRepeat.NoRepeat || currRep == EnumRepeat.Ignore || (currRep == EnumRepeat.Begin && repNr == 1))
             {
                 if (ind == 0)
                     return;
@@ -973,7 +973,7 @@ public class MusicComposition:AppSettings<MusicComposition>
             }
             else if (repNr > 1)
             {
-                if (currRep == EnumRepeat.None || currRep == EnumRepeat.Ignore || currBreakInfo.repeat.repBackGoto == -1)
+                if (currRep == EnumRepeat.NoRepeat || currRep == EnumRepeat.Ignore || currBreakInfo.repeat.repBackGoto == -1)
                 {
                     MessageBox.Show("Programne viga teose seisundis!", "!!!", MessageBoxButtons.OK);
                     return;
@@ -1472,7 +1472,7 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
             while (true)
             {
                 TimerBreakInfo tBreak = timerBreaks.Values[ind];
-                if (tBreak.s[voiceI] == EnumVoiceState.Starting || tBreak.s[voiceI] == EnumVoiceState.Continuing)
+                if (tBreak.s[voiceI] == EnumVoiceState.Beginning || tBreak.s[voiceI] == EnumVoiceState.Continuing)
                     cInd2 = tBreak.ind[voiceI]; // cInd - chordIndex
                 else
                     cInd2 = -1;
@@ -1535,7 +1535,7 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
                     return;
                 }
                 tBreak = this.timerBreaks.Values[(int)nextI];
-                if (tBreak.s[0] == EnumVoiceState.Starting || tBreak.s[0] == EnumVoiceState.Continuing || tBreak.s[0] == EnumVoiceState.Lasting)
+                if (tBreak.s[0] == EnumVoiceState.Beginning || tBreak.s[0] == EnumVoiceState.Continuing || tBreak.s[0] == EnumVoiceState.Lasting)
                 {
                     vINext = tBreak.ind[0];
                 }
@@ -1575,7 +1575,7 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
                     return;
                 }
                 tBreak = this.timerBreaks.Values[(int)previousI];
-                if (tBreak.s[0] == EnumVoiceState.Starting || tBreak.s[0] == EnumVoiceState.Continuing || tBreak.s[0] == EnumVoiceState.Lasting)
+                if (tBreak.s[0] == EnumVoiceState.Beginning || tBreak.s[0] == EnumVoiceState.Continuing || tBreak.s[0] == EnumVoiceState.Lasting)
                 {
                     vIPrevious = tBreak.ind[0];
                 }
@@ -1730,13 +1730,13 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
             int repBeg;
             int rInd;
             TimerBreakInfo tBreakI = this.timerBreaks.Values[repBegI];
-            if (tBreakI.s[0] != EnumVoiceState.Starting && tBreakI.s[0] != EnumVoiceState.Continuing)
+            if (tBreakI.s[0] != EnumVoiceState.Beginning && tBreakI.s[0] != EnumVoiceState.Continuing)
                 return 0;
             repBeg = tBreakI.ind[0];
             if (repBeg == -1)
                 return 0;
             TimerBreakInfo tBreakI2 = this.timerBreaks.Values[ind];
-            while (tBreakI2.s[0] != EnumVoiceState.Starting && tBreakI2.s[0] != EnumVoiceState.Continuing)
+            while (tBreakI2.s[0] != EnumVoiceState.Beginning && tBreakI2.s[0] != EnumVoiceState.Continuing)
             {
                 ind--;
                 if (ind < repBegI)
@@ -1863,8 +1863,8 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
                 EnumVoiceState s2 = vState2.s[i];
                 // Starting and Continuing are treated alike, so the same material at the beginning
                 // of a voice and in its middle still compares equal.
-                s1 = s1 == EnumVoiceState.Starting? EnumVoiceState.Continuing:s1;
-                s2 = s2 == EnumVoiceState.Starting? EnumVoiceState.Continuing:s2;
+                s1 = s1 == EnumVoiceState.Beginning? EnumVoiceState.Continuing:s1;
+                s2 = s2 == EnumVoiceState.Beginning? EnumVoiceState.Continuing:s2;
                 if(!(s1==s2))
                 {
                     return false;

@@ -376,7 +376,7 @@ namespace Muusikamalu {
                 if(!comp.voicesShow[v]) continue;
                 // Only voices that sound at this position light keys, and the voice index becomes
                 // the channel bit.
-                if(timerBreak.s[v] == EnumVoiceState.Started || timerBreak.s[v] == EnumVoiceState.Continuing || timerBreak.s[v] == EnumVoiceState.Lasting || timerBreak.s[v] == EnumVoiceState.Arp || timerBreak.s[v] == EnumVoiceState.Trill) {
+                if(timerBreak.s[v] == EnumVoiceState.Beginning || timerBreak.s[v] == EnumVoiceState.Continuing || timerBreak.s[v] == EnumVoiceState.Lasting || timerBreak.s[v] == EnumVoiceState.Arp || timerBreak.s[v] == EnumVoiceState.Trill) {
                     int mi = timerBreak.ind[v];
                     MusicChord mc = voices[v][mi];
                     ChordOnOff(mc, true, v);

@@ -255,7 +255,7 @@ namespace Muusikamalu
                 Globals.memorySettings.changesCount = changesCnt;
                 Globals.memorySettings.bach = (bachCombo.SelectedIndex==1);
                 Globals.memorySettings.blackKeysFormat = (blackKeysCombo.SelectedIndex == 0) ? EnumBlackKeysFormat.AlwaysSharp :
-                                                                    (blackKeysCombo.SelectedIndex == 1) ? EnumBlackKeysFormat.AlwaysFlat : EnumBlackKeysFormat.OnlyByKeySig;
+                                                                    (blackKeysCombo.SelectedIndex == 1) ? EnumBlackKeysFormat.AlwaysFlat : EnumBlackKeysFormat.SharpOrFlatFromKey;
                 Globals.memorySettings.askToSave = askToSaveCBX.Checked;
                 int defStVal = (int)stPercentUD.Value;      // default staccato value
                 // A staccato value of 100 is stored as 0, and MuusikamaluConf_Load reads 0 back as

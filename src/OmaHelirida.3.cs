@@ -53,13 +53,14 @@ namespace Muusikamalu
       var changedInds = new List<int>();
       changedInds.Add(cursorInd);
       EnumPedalState pedalState = comp.voiceRefs[voiceI][cursorInd].pedalState;
-      // The pedal toggles as two pairs. Off changes to Pedal and Pedal back to Off, while PedalOff
-      // changes to PedalOn and On changes to Off. CorrectVoicePedalState then reconciles the
-      // neighbouring chords and adds them to changedInds.
-      if (pedalState == EnumPedalState.Off || pedalState == EnumPedalState.PedalOff)
-        comp.voiceRefs[voiceI][cursorInd].pedalState = pedalState == EnumPedalState.Off ? EnumPedalState.Pedal : EnumPedalState.PedalOn;
+      // The pedal toggles as two pairs of markers. NoPedal changes to PedalOn (pressed here) and
+      // PedalOn back to NoPedal, while Pedal changes to PedalOff (released here) and PedalOff back
+      // to Pedal. CorrectVoicePedalState then reconciles the neighbouring chords and adds them to
+      // changedInds.
+      if (pedalState == EnumPedalState.NoPedal || pedalState == EnumPedalState.PedalOn)
+        comp.voiceRefs[voiceI][cursorInd].pedalState = pedalState == EnumPedalState.NoPedal ? EnumPedalState.PedalOn : EnumPedalState.NoPedal;
       else
-        comp.voiceRefs[voiceI][cursorInd].pedalState = pedalState == EnumPedalState.Pedal ? EnumPedalState.On : EnumPedalState.Off;
+        comp.voiceRefs[voiceI][cursorInd].pedalState = pedalState == EnumPedalState.Pedal ? EnumPedalState.PedalOff : EnumPedalState.Pedal;
       Utils.CorrectVoicePedalState(comp, voiceI, comp.voiceRefs[voiceI], changedInds);
 
       RedrawListBoxItems(vListRefs[voiceI], changedInds, voiceI);
@@ -306,7 +307,7 @@ namespace Muusikamalu
       textOfComp.SelectionStart = textOfComp.GetCharIndexFromPosition(point);
       int position = textOfComp.SelectionStart;
       Utils.GetVoiceICursorPosFromTextOfComp(comp, comp.compTexts[0], position, out int voiceI, out Rational rPos, out int voiceIIndex);
-      comp.SetCursor(rPos, voiceIIndex, setPos: false);
+      comp.SetCursor(rPos, voiceIIndex, controlrepCount: false);
       comp.ShowCursor(true);
     }
 
@@ -390,7 +391,7 @@ namespace Muusikamalu
             return;
           rPos = comp.vTimerBreaks[0][iInd.Value];
         }
-        comp.SetCursor(rPos, voiceIIndex, setPos: false);
+        comp.SetCursor(rPos, voiceIIndex, controlrepCount: false);
         comp.ShowCursor(true);
       }
     }
@@ -797,7 +798,7 @@ namespace Muusikamalu
         return;
       int modeI = index % 2;
       comp.compKey = index / 2;
-      comp.compMode = modeI == 0 ? EnumMode.dur : EnumMode.moll;
+      comp.compMode = modeI == 0 ? EnumMode.Major : EnumMode.Minor;
       VoiceListsReDraw(-1);
       RefreshMainHistory();
       history.ShowRestoreButtons(this, restoreBackBtn, restoreForwardBtn);

@@ -411,7 +411,7 @@ namespace Muusikamalu
 
 			// Marks the freshly loaded state as saved, so closing right away does not ask about
 			// unsaved changes.
-			history.addSavedState (history.historyI, "", hSChSt__: true);
+			history.addSavedState (history.historyI, "", removeAll: true);
 			
 			history.ShowRestoreButtons (this, restoreBackBtn, restoreForwardBtn);
 			
@@ -633,7 +633,7 @@ namespace Muusikamalu
 
 			// Only voice 1 chords carry repeat bar marks, and they must be removed before the
 			// chord can be deleted.
-			if (voiceI == 0 &&  comp.voice1 [chordI].repeat != MusicRepeatBarType.none)
+			if (voiceI == 0 &&  comp.voice1 [chordI].repeat != 0)
 			{
 				MessageBox.Show ("Akordiga on seotud korduse märk, eemaldage see!", "!!!", MessageBoxButtons.OK);
 				

@@ -700,7 +700,7 @@ namespace Muusikamalu
         /// seperator is added to end of string.
         /// inverso puhul ei pruugi otse saada keyst stringi
         /// </summary>
-        public static string MakeKey(List<int> intList, string sep)
+        public static string MakeKey(List<int> intList, string sep = " ")
         {
             if (intList == null || intList.Count == 0)
                 return "";
