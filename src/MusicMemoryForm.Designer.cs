@@ -4,6 +4,7 @@ namespace Muusikamalu
     {
         private System.Windows.Forms.Button newGameButton;
         private System.Windows.Forms.Button settingsButton;
+        private System.Windows.Forms.Button soundsButton;
         private System.Windows.Forms.Panel gamePanel;
         private System.ComponentModel.IContainer components = null;
 
@@ -20,6 +21,7 @@ namespace Muusikamalu
         {
             this.newGameButton = new System.Windows.Forms.Button();
             this.settingsButton = new System.Windows.Forms.Button();
+            this.soundsButton = new System.Windows.Forms.Button();
             this.gamePanel = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             // 
@@ -43,6 +45,16 @@ namespace Muusikamalu
             this.settingsButton.UseVisualStyleBackColor = true;
             this.settingsButton.Click += new System.EventHandler(this.settingsButton_Click);
             // 
+            // soundsButton
+            // 
+            this.soundsButton.Location = new System.Drawing.Point(224, 12);
+            this.soundsButton.Name = "soundsButton";
+            this.soundsButton.Size = new System.Drawing.Size(100, 25);
+            this.soundsButton.TabIndex = 3;
+            this.soundsButton.Text = "Helid";
+            this.soundsButton.UseVisualStyleBackColor = true;
+            this.soundsButton.Click += new System.EventHandler(this.soundsButton_Click);
+            // 
             // gamePanel
             // 
             this.gamePanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -62,6 +74,7 @@ namespace Muusikamalu
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(484, 461);
             this.Controls.Add(this.gamePanel);
+            this.Controls.Add(this.soundsButton);
             this.Controls.Add(this.settingsButton);
             this.Controls.Add(this.newGameButton);
             this.Name = "MusicMemoryForm";

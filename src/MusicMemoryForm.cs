@@ -22,6 +22,8 @@ namespace Muusikamalu
         public MusicMemoryForm()
         {
             InitializeComponent();
+            if (chooseSettings.customMidi)
+                comp = MusicComposition.LoadAndUpdate(Program.compositionFileName);
             NewGame();
         }
 
@@ -114,6 +116,27 @@ namespace Muusikamalu
         private void newGameButton_Click(object sender, EventArgs e)
         {
             NewGame();
+        }
+
+        /// <summary>
+        /// The sound-choice dialog works on chooseSettings; Cancel puts the settings back as they
+        /// were, OK deals a new game from the choice and keeps it.
+        /// </summary>
+        private void soundsButton_Click(object sender, EventArgs e)
+        {
+            MusicMemorySettings before = (MusicMemorySettings)chooseSettings.Clone();
+            using (ValiHelirida sounds = new ValiHelirida())
+            {
+                if (sounds.ShowDialog(this) != DialogResult.OK)
+                {
+                    chooseSettings = Globals.memorySettings = before;
+                    return;
+                }
+            }
+            NewGame();
+            Globals.memorySettings.Save(Program.settingsFileName);
+            if (chooseSettings.customMidi)
+                comp.Save(Program.compositionFileName);
         }
 
         private void settingsButton_Click(object sender, EventArgs e)

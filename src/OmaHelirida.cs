@@ -705,7 +705,7 @@ namespace Muusikamalu
 				}
 				else
 				{
-					MusicMemoryForm owner = this.Owner as MusicMemoryForm;
+					MusicMemoryForm owner = (this.Owner as MusicMemoryForm) ?? (this.Owner.Owner as MusicMemoryForm);
 			
 					// The cursor is placed at the end-minus-one position before the composition is
 					// handed to the owner.

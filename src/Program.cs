@@ -15,6 +15,11 @@ namespace Muusikamalu
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create),
             "Muusikamalu.settings.json");
 
+        /// <summary>
+        /// The game's own composition from the sound-choice dialog, beside the settings.
+        /// </summary>
+        public static readonly string compositionFileName = Path.Combine(Path.GetDirectoryName(settingsFileName), "Muusikamalu.json");
+
         [STAThread]
         static void Main()
         {

@@ -11,6 +11,7 @@ namespace Muusikamalu
         private System.Windows.Forms.ComboBox ModeCombo;
         private System.Windows.Forms.ComboBox ToneModeCombo;
         private System.Windows.Forms.Button Play;
+        private System.Windows.Forms.Button CustomSounds;
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing)
@@ -33,6 +34,7 @@ namespace Muusikamalu
             this.ModeCombo = new System.Windows.Forms.ComboBox();
             this.ToneModeCombo = new System.Windows.Forms.ComboBox();
             this.Play = new System.Windows.Forms.Button();
+            this.CustomSounds = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // OKB
@@ -263,11 +265,22 @@ namespace Muusikamalu
             this.Play.UseVisualStyleBackColor = true;
             this.Play.Click += new System.EventHandler(this.PlaySounds_Click);
             // 
+            // CustomSounds
+            // 
+            this.CustomSounds.Location = new System.Drawing.Point(385, 110);
+            this.CustomSounds.Name = "CustomSounds";
+            this.CustomSounds.Size = new System.Drawing.Size(70, 23);
+            this.CustomSounds.TabIndex = 10;
+            this.CustomSounds.Text = "Oma helid";
+            this.CustomSounds.UseVisualStyleBackColor = true;
+            this.CustomSounds.Click += new System.EventHandler(this.ChooseFromCustomSounds_Click);
+            // 
             // ValiHelirida
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(463, 199);
+            this.Controls.Add(this.CustomSounds);
             this.Controls.Add(this.Play);
             this.Controls.Add(this.ToneModeCombo);
             this.Controls.Add(this.ModeCombo);

@@ -56,7 +56,7 @@ namespace Muusikamalu
 		private void ChooseFromCustomSounds_Click(object sender, EventArgs e)
         {
 			DialogResult dr = DialogResult.None;
-			OmaHelirida helid = new OmaHelirida();
+			OmaHelirida helid = new OmaHelirida((Owner as MusicMemoryForm).comp);
 			dr = helid.ShowDialog(this);
 
 			// OK in the custom dialog also closes this one with OK.
