@@ -15,6 +15,10 @@ namespace Muusikamalu
         public MusicComposition comp;
         public GameState game = new GameState();
         /// <summary>
+        /// The dealt pieces; comp may be replaced by the sound-choice dialog before the next deal.
+        /// </summary>
+        public MusicPieces pieces;
+        /// <summary>
         /// The opened field that waits for its pair, -1 when none is open.
         /// </summary>
         public int openField = -1;
@@ -37,8 +41,9 @@ namespace Muusikamalu
                 comp = new MusicComposition(chooseSettings);
             comp.GenerateVoicesTimerBreaks();
             comp.SplitComposition(comp.splitInterval);
-            game.fieldsCount = 2 * comp.pieces.p.Count;
-            game.statesCount = comp.pieces.p.Count;
+            pieces = comp.pieces;
+            game.fieldsCount = 2 * pieces.p.Count;
+            game.statesCount = pieces.p.Count;
             game.GenerateState();
             openField = -1;
             LayoutFields();
@@ -71,7 +76,7 @@ namespace Muusikamalu
             }
             int state1 = game.fieldsStates[openField];
             int state2 = game.fieldsStates[k];
-            if (state1 == state2 || comp.pieces.PiecesEqual(state1, state2))
+            if (state1 == state2 || pieces.PiecesEqual(state1, state2))
             {
                 game.fieldsEnabled[openField] = false;
                 game.fieldsEnabled[k] = false;
@@ -87,7 +92,7 @@ namespace Muusikamalu
             {
                 if (!game.fieldsEnabled[k] || !FieldRectangle(k).Contains(e.Location))
                     continue;
-                comp.PlayCompositionPiece(game.fieldsStates[k]);
+                pieces.comp.PlayCompositionPiece(game.fieldsStates[k]);
                 OpenField(k);
                 gamePanel.Invalidate();
                 if (game.GameOver())
@@ -103,7 +108,7 @@ namespace Muusikamalu
                 Rectangle rect = FieldRectangle(k);
                 e.Graphics.FillRectangle(k == openField ? Brushes.Gold : game.fieldsEnabled[k] ? Brushes.SteelBlue : Brushes.Gainsboro, rect);
                 if (!game.fieldsEnabled[k])
-                    TextRenderer.DrawText(e.Graphics, comp.pieces.Show(game.fieldsStates[k]), Font, rect, Color.Black,
+                    TextRenderer.DrawText(e.Graphics, pieces.Show(game.fieldsStates[k]), Font, rect, Color.Black,
                         TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             }
         }
