@@ -185,7 +185,7 @@ public class MusicComposition:AppSettings<MusicComposition>
                         break;
                     }
                     totalDur = totalDur + duration;
-                    if (totalDur > dur)
+                    if (totalDur >= dur)
                     {
                         endInd = (int)nextI;
                         endRep = newRepNr;
@@ -272,8 +272,8 @@ public class MusicComposition:AppSettings<MusicComposition>
                         break;
                     }
                     totalDur = totalDur + duration;
-                    // Here the comparison is >= where FromCursorBeginEnd uses >, so an exact
-                    // measure boundary already stops when going backwards.
+                    // As in FromCursorBeginEnd, an exact measure boundary stops (>=), so N
+                    // measures take N measures.
                     if (totalDur >= dur)
                     {
                         beginInd = (int)previousI;
@@ -1617,7 +1617,11 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
                 j = writeNew? j+1:j;
             }
         }
-        public List<string> GetRepeatUnitFromPosition(int vI, int repNr)
+        /// <summary>
+        /// The texts from chord vI to the end of its pass; rests are left out unless
+        /// writeToPauses, as OverWriteRepeatUnit skips them.
+        /// </summary>
+        public List<string> GetRepeatUnitFromPosition(int vI, int repNr, bool writeToPauses = false)
         {
             List<string> result = new List<string>();
             int? nextI;
@@ -1626,7 +1630,8 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
             int i = vI;
             while (true)
             {
-                result.Add(this.voice1[i].chordTexts[repNr - 1]);
+                if (writeToPauses || this.voice1[i].notes[0] != -1)
+                    result.Add(this.voice1[i].chordTexts[repNr - 1]);
                 this.GetVoiceINext(i, repNr, out nextI, out nextRepNr);
                 if (!nextI.HasValue || nextRepNr != repNr)
                 {

@@ -632,6 +632,9 @@ namespace Muusikamalu
                     if ((activeVoiceAllCBX.Checked == true && vi != voiceI) || comp.voiceRefs[vi].Count == 0)
                         continue;
                     kiWindow.CopyFromMainComp(vi, begI, begRepI, endI, endRepI);
+                    // A voice that has ended before the passage brings nothing.
+                    if (kiWindow.vRef[vi].Count == 0)
+                        continue;
 
                     // The copied passage starts fresh. A pedal held into it becomes a pedal press
                     // on its first chord, and a release there becomes no pedal, since there is
@@ -693,6 +696,9 @@ namespace Muusikamalu
                     if ((activeVoiceAllCBX.Checked == true && vi != voiceI) || comp.voiceRefs[vi].Count == 0)
                         continue;
                     kiWindow.CopyFromMainComp(vi, begI, begRepI, endI, endRepI);
+                    // A voice that has ended before the passage brings nothing.
+                    if (kiWindow.vRef[vi].Count == 0)
+                        continue;
 
                     EnumPedalState vCP = kiWindow.vRef[vi][0].pedalState;
                     if (vCP == EnumPedalState.Pedal)

@@ -425,7 +425,7 @@ namespace Muusikamalu
       if (syllables == null) return;
       // Insert puts the new syllables in front of the existing ones from the cursor to the end of
       // the repeat unit and shifts those ones later.
-      var repeatUnit = comp.GetRepeatUnitFromPosition(comp.cursor.ind[0], comp.cursor.repNr);
+      var repeatUnit = comp.GetRepeatUnitFromPosition(comp.cursor.ind[0], comp.cursor.repNr, showToRepEnd.Checked);
       syllables.AddRange(repeatUnit);
 
       comp.OverWriteRepeatUnit(comp.cursor.ind[0], comp.cursor.repNr, syllables, showToRepEnd.Checked);
@@ -459,7 +459,7 @@ namespace Muusikamalu
         MessageBox.Show("Teksti pole jagatud!", "!!!", MessageBoxButtons.OK);
         return;
       }
-      var repeatUnit = comp.GetRepeatUnitFromPosition(comp.cursor.ind[0], comp.cursor.repNr);
+      var repeatUnit = comp.GetRepeatUnitFromPosition(comp.cursor.ind[0], comp.cursor.repNr, showToRepEnd.Checked);
       if (repeatUnit.Count <= 1)
       {
         MessageBox.Show("See on loo lõpp", "!!!", MessageBoxButtons.OK);
@@ -715,6 +715,8 @@ namespace Muusikamalu
       }
       RedrawListBoxItems(vListRefs[0], changedInds, 0);
       comp.GenerateVoicesTimerBreaks();
+      // The cursor's verse number must be one the composition still has.
+      if (!comp.CursorRepCountOK(comp.cursor.rPos, comp.cursor.repNr)) comp.cursor.repNr = 1;
       CorrectVoicesPedalStates();
       comp.CreateTextsOfComposition();
     }
@@ -800,6 +802,7 @@ namespace Muusikamalu
       comp.compKey = index / 2;
       comp.compMode = modeI == 0 ? EnumMode.Major : EnumMode.Minor;
       VoiceListsReDraw(-1);
+      comp.ShowCursor(true, false);
       RefreshMainHistory();
       history.ShowRestoreButtons(this, restoreBackBtn, restoreForwardBtn);
     }

@@ -139,7 +139,8 @@ namespace Muusikamalu
         /// <param name="res"></param>
         private void restoreFromHistoryItem(ValueTuple<MusicComposition, int> res)
         {
-            // comp
+            // comp; the keyboard window of the replaced composition is closed
+            if (comp._keybW != null) comp._keybW.Close();
             comp = res.Item1.DeepClone();
             // Timer breaks and chord heights are regenerated after cloning, and the owner window
             // is reset, before the form reads the composition.
@@ -147,11 +148,10 @@ namespace Muusikamalu
             comp.GenerateChordsHeights();
             comp.ownerWindow = this;
 
-            voiceI = res.Item2;
-
-            // voiceI is set first because the form is rebuilt from the composition for the current
-            // voice.
+            // The form is rebuilt from the composition with voice I selected; then the voice of the
+            // history item is selected, so undo also restores which voice was selected.
             OmaHelirida_FromComposition(comp);
+            new[] { voice1Select, voice2Select, voice3Select, voice4Select }[res.Item2].Checked = true;
 
             history.ShowRestoreButtons(this, restoreBackBtn, restoreForwardBtn);
             comp.ShowCursor(true, false);
@@ -182,13 +182,14 @@ namespace Muusikamalu
 
             // Only positions inside a repeat have lyric units to shift; FindRepI returns -1
             // otherwise.
-            int repI = comp.FindRepI(i);
+            int repI = comp.FindRepI(comp.cursor);
             if (repI == -1) return;
 
             List<String> texts;
-            // is selected sound the last sound of repeat (end exclusive)
-            if (i + 1 == comp.repeats[repI].endI) texts = new List<String>();
-            else texts = comp.GetRepeatUnitFromPosition(i + 1, comp.cursor.repNr);
+            // is selected sound the last sound of its pass (no next chord of voice I in this pass)
+            comp.GetVoiceINext(i, comp.cursor.repNr, out int? nextI, out int nextRepNr);
+            if (nextI == null || nextRepNr != comp.cursor.repNr) texts = new List<String>();
+            else texts = comp.GetRepeatUnitFromPosition((int)nextI, comp.cursor.repNr, true);
 
             // adds "Tühi jaga" to the end
             texts.Add("");

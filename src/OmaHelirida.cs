@@ -915,6 +915,8 @@ namespace Muusikamalu
 			// Clearing the file name keeps a later save from defaulting to the previous file.
 			saveFileDialog1.FileName = "";
 			
+			if (comp._keybW != null) comp._keybW.Close();
+
 			comp = new MusicComposition ();
 			
 			comp.ownerWindow = this;

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Muusikamalu.Tests
+{
+    public class EditorFaultTests
+    {
+        static void Click(Form form, string button) => ((Button)form.Controls[button]).PerformClick();
+
+        static MusicComposition Piece(params int[] notes)
+        {
+            var comp = new MusicComposition { measureNum = 1, measureDenom = 1 };
+            foreach (int n in notes)
+                comp.voice1.Add(new MusicChord { notes = new List<int> { n }, dNumerator = 1, dDenominator = 1 });
+            comp.GenerateVoicesTimerBreaks();
+            comp.CreateTextsOfComposition();
+            return comp;
+        }
+
+        [Fact]
+        public void PedalIsPressedOnOneChordAndReleasedOnALaterOne()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            List<MusicChord> voice = editor.comp.voice1;
+            editor.comp.SetCursor(0, 1, 1);
+            Click(editor, "voice1Pedal");
+            editor.comp.SetCursor(0, 3, 1);
+            Click(editor, "voice1Pedal");
+            Assert.Equal(new[] { EnumPedalState.NoPedal, EnumPedalState.PedalOn, EnumPedalState.Pedal, EnumPedalState.PedalOff, EnumPedalState.NoPedal },
+                         voice.Take(5).Select(c => c.pedalState).ToArray());
+            Assert.Equal("{D4} 1 Ped", voice[1].Show(editor.comp, true, true));
+
+            // A second click on the release holds the pedal again; one on the press removes it.
+            Click(editor, "voice1Pedal");
+            Assert.All(voice.Skip(2), c => Assert.Equal(EnumPedalState.Pedal, c.pedalState));
+            editor.comp.SetCursor(0, 1, 1);
+            Click(editor, "voice1Pedal");
+            Assert.All(voice, c => Assert.Equal(EnumPedalState.NoPedal, c.pedalState));
+            editor.Close();
+        }
+
+        [Fact]
+        public void LyricUnitsSkipRestsAsTheyAreWritten()
+        {
+            MusicComposition comp = Piece(60, 62, -1, 64, 65);
+            comp.OverWriteRepeatUnit(0, 1, new List<string> { "la", "li", "lo" });
+            Assert.Equal(new List<string> { "la", "li", "lo" }, comp.GetRepeatUnitFromPosition(0, 1).Take(3).ToList());
+
+            // Inserting "ne" before "la" shifts the syllables past the rest.
+            var syllables = new List<string> { "ne" };
+            syllables.AddRange(comp.GetRepeatUnitFromPosition(0, 1));
+            comp.OverWriteRepeatUnit(0, 1, syllables);
+            Assert.Equal(new[] { "ne", "la", "", "li", "lo" }, comp.voice1.Select(c => c.chordTexts[0]));
+            Assert.Equal(5, comp.GetRepeatUnitFromPosition(0, 1, true).Count);
+        }
+
+        [Fact]
+        public void RemovingTheLastLyricOfVoiceOneWorksWhenVoiceTwoAddsBreaks()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            for (int i = 0; i < 16; i++)
+                editor.comp.voice2.Add(new MusicChord { notes = new List<int> { 48 }, dNumerator = 1, dDenominator = 2 });
+            editor.comp.GenerateVoicesTimerBreaks();
+            editor.comp.CreateTextsOfComposition();
+            editor.comp.voice1[6].chordTexts[0] = "la";
+            editor.comp.voice1[7].chordTexts[0] = "lo";
+            editor.comp.SetCursor(0, 7, 1);
+            Click(editor, "takeOutOfTextOfChord");
+            Assert.Equal(new[] { "la", "" }, editor.comp.voice1.Skip(6).Select(c => c.chordTexts[0]).ToArray());
+            editor.comp.SetCursor(0, 5, 1);
+            Click(editor, "takeOutOfTextOfChord");
+            Assert.Equal(new[] { "la", "", "" }, editor.comp.voice1.Skip(5).Select(c => c.chordTexts[0]).ToArray());
+            editor.Close();
+        }
+
+        [Fact]
+        public void RemovingARepeatLeavesAVerseTheCompositionHas()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            editor.comp.voice1[1].repeat = 1;
+            editor.comp.voice1[3].repeat = 3;
+            editor.comp.GenerateVoicesTimerBreaks();
+            editor.comp.SetCursor(0, 1, 3);
+            Assert.Equal(3, editor.comp.cursor.repNr);
+            Click(editor, "repRemoveButton");
+            Assert.Equal(0, editor.comp.voice1[3].repeat);
+            Assert.Equal(1, editor.comp.cursor.repNr);
+            Assert.True(editor.comp.CursorRepCountOK(editor.comp.cursor.rPos, editor.comp.cursor.repNr));
+            editor.Close();
+        }
+
+        [Fact]
+        public void NMeasuresFromTheCursorTakeNMeasures()
+        {
+            MusicComposition comp = Piece(60, 62, 64, 65, 67, 69);
+            comp.SetCursor(0, 0, 1);
+            comp.FromCursorBeginEnd(2, out int begin, out int end, out _, out _);
+            Assert.Equal((0, 2), (begin, end));
+        }
+    }
+}
