@@ -5,13 +5,15 @@ using System.Web.Script.Serialization;
 namespace Muusikamalu
 {
     /// <summary>
-    /// JSON file storage for settings and compositions. Load gives a new T when the file is
-    /// missing or malformed, so callers always get an object.
+    /// JSON file storage for settings and compositions. Save makes the file's folder when it is
+    /// missing; Load gives a new T when the file is missing or malformed, so callers always get
+    /// an object.
     /// </summary>
     public class AppSettings<T> where T : new()
     {
         public void Save(string fileName)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
             File.WriteAllText(fileName, new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(this));
         }
 

@@ -68,7 +68,7 @@ namespace Muusikamalu
                 else
                 {
                     customSeq = Utils.SplitToWordsRegex(arpCustomTxt.Text);
-                    if (customSeq == null)
+                    if (customSeq.Count == 0)
                     {
                         MessageBox.Show("Omatehtud arpedžojärjestuses süntaksiviga", "!!!", MessageBoxButtons.OK);
                         e.Cancel = true;

@@ -28,6 +28,8 @@ namespace Muusikamalu
             InitializeComponent();
             if (chooseSettings.customMidi)
                 comp = MusicComposition.LoadAndUpdate(Program.compositionFileName);
+            // voiceRefs is not kept in the file, as in the editor's loadFromDisk_Click.
+            comp?.SetVoiceRefs();
             NewGame();
         }
 
@@ -138,10 +140,22 @@ namespace Muusikamalu
                     return;
                 }
             }
+            KeepSoundChoice();
+        }
+
+        /// <summary>
+        /// Deals a new game from the chosen sounds and keeps the choice, with the game's own
+        /// piece stamped with the program version as the editor's saveToDisk_Click does.
+        /// </summary>
+        public void KeepSoundChoice()
+        {
             NewGame();
             Globals.memorySettings.Save(Program.settingsFileName);
             if (chooseSettings.customMidi)
+            {
+                comp.applicationVersion = Utils.ProgramVersion();
                 comp.Save(Program.compositionFileName);
+            }
         }
 
         private void settingsButton_Click(object sender, EventArgs e)

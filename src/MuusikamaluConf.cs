@@ -203,7 +203,7 @@ namespace Muusikamalu
                             return;
                           }
                             arpIMsgs = Utils.SplitToWordsRegex(arpCustomTxt.Text);
-                            if (arpIMsgs == null)  {MessageBox.Show ("Omatehtud arpedžojärjestuses süntaksiviga","!!!",MessageBoxButtons.OK);
+                            if (arpIMsgs.Count == 0)  {MessageBox.Show ("Omatehtud arpedžojärjestuses süntaksiviga","!!!",MessageBoxButtons.OK);
                                 e.Cancel = true;
                                 return;
                             }

@@ -203,9 +203,10 @@ namespace Muusikamalu
         }
         private void voice1List_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            // The final-bar row has no chord, so it gets a fixed height of 18. Every other row
-            // takes the height computed for its chord.
-            if (e.Index == comp.voice1.Count)
+            // The final-bar row has no chord, so it gets a fixed height of 18, as does a row of
+            // the old list that Items.Clear measures after comp was replaced by a shorter one.
+            // Every other row takes the height computed for its chord.
+            if (e.Index >= comp.voice1.Count)
             {
                 e.ItemHeight = 18;
                 return;
@@ -228,7 +229,7 @@ namespace Muusikamalu
         }
         private void voice2List_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            if (e.Index == comp.voice2.Count)
+            if (e.Index >= comp.voice2.Count)
             {
                 e.ItemHeight = 18;
                 return;
@@ -301,7 +302,7 @@ namespace Muusikamalu
         }
         private void voice3List_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            if (e.Index == comp.voice3.Count)
+            if (e.Index >= comp.voice3.Count)
             {
                 e.ItemHeight = 18;
                 return;
@@ -324,7 +325,7 @@ namespace Muusikamalu
         }
         private void voice4List_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            if (e.Index == comp.voice4.Count)
+            if (e.Index >= comp.voice4.Count)
             {
                 e.ItemHeight = 18;
                 return;

@@ -92,6 +92,22 @@ namespace Muusikamalu.Tests
         }
 
         [Fact]
+        public void UndoRedoAndNewPieceWorkAfterPlayingToTheEnd()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            Click(editor, "addNoteButton");
+            GameTests.MidiLines(() => Click(editor, "Play"));
+            Click(editor, "restoreBackBtn");
+            Assert.Equal(8, editor.comp.voice1.Count);
+            Click(editor, "restoreForwardBtn");
+            Assert.Equal(9, editor.comp.voice1.Count);
+            GameTests.MidiLines(() => Click(editor, "Play"));
+            Click(editor, "newComposition");
+            Assert.True(editor.comp.Empty());
+            editor.Close();
+        }
+
+        [Fact]
         public void NMeasuresFromTheCursorTakeNMeasures()
         {
             MusicComposition comp = Piece(60, 62, 64, 65, 67, 69);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,7 +31,6 @@ namespace Muusikamalu.Tests
             finally
             {
                 Console.SetOut(old);
-                Globals.midiOutDevice = null;
             }
             Assert.False(MusicPlayer.playing);
             return output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToArray();
@@ -88,6 +88,34 @@ namespace Muusikamalu.Tests
             Assert.Contains("MIDI NoteOn 0 67 127", lines);
             Assert.Contains("MIDI NoteOff 0 67 127", lines);
             Assert.Single(lines, l => l.StartsWith("MIDI NoteOn"));
+        }
+
+        [Fact]
+        public void OwnPieceWithAnOrganPlaysAndPairsAfterARestart()
+        {
+            // The program's files go to a new user's config folder (test.runsettings names it).
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            if (Directory.Exists(config))
+                Directory.Delete(config, true);
+            Globals.memorySettings = new MusicMemorySettings();
+            var form = new MusicMemoryForm();
+            form.comp = new MusicComposition { voice1Instrument = 19 };
+            for (int n = 60; n < 72; n++)
+                form.comp.voice1.Add(new MusicChord { notes = new List<int> { n }, dNumerator = 1, dDenominator = 1 });
+            form.chooseSettings.customMidi = true;
+            form.KeepSoundChoice();
+            Assert.True(File.Exists(Path.Combine(config, "Muusikamalu.json")));
+
+            for (int restart = 0; restart < 2; restart++)
+            {
+                form = new MusicMemoryForm();
+                Assert.Equal(19, form.comp.voice1Instrument);
+                Assert.Equal(6, form.game.fieldsCount);
+                form.OpenField(form.game.fieldsStates.IndexOf(0));
+                form.OpenField(form.game.fieldsStates.IndexOf(1));
+                form.KeepSoundChoice();
+            }
+            Directory.Delete(config, true);
         }
 
         [Fact]
