@@ -715,9 +715,16 @@ namespace Muusikamalu {
 		private System.Windows.Forms.CheckBox vSoundsCBX1;
 		#endregion
 
+		/// <summary>
+		/// The editor disposes this window where Close would be ignored under Mono (while the modal
+		/// editor is active), so the composition's references are cleared here too.
+		/// </summary>
 		protected override void Dispose(bool disposing) {
 			if(disposing && (components != null)) {
 				components.Dispose();
+			}
+			if(disposing && comp._keybW == this) {
+				comp._keybW = null; comp.keybW = null;
 			}
 			base.Dispose(disposing);
 		}

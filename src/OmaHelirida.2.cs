@@ -784,7 +784,7 @@ namespace Muusikamalu
                 // The keyboard window is closed first, so it does not keep editing the composition
                 // that is about to be replaced.
                 if (comp._keybW != null)
-                    comp._keybW.Close(); //Olgu parem klaviatuur kinni kui pole juba sisestud noodid tagasi saanud
+                    comp._keybW.Dispose(); //Olgu parem klaviatuur kinni kui pole juba sisestud noodid tagasi saanud
 
                 // Transpose returns a new composition. Its voice references, timer breaks and
                 // texts are rebuilt, and the form is rebound to it on line 689.

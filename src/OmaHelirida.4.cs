@@ -140,7 +140,7 @@ namespace Muusikamalu
         private void restoreFromHistoryItem(ValueTuple<MusicComposition, int> res)
         {
             // comp; the keyboard window of the replaced composition is closed
-            if (comp._keybW != null) comp._keybW.Close();
+            if (comp._keybW != null) comp._keybW.Dispose();
             comp = res.Item1.DeepClone();
             // Timer breaks and chord heights are regenerated after cloning, and the owner window
             // is reset, before the form reads the composition.
@@ -224,7 +224,7 @@ namespace Muusikamalu
             if (MusicPlayer.playing) return;
             // The keyboard-input window is closed first because MultipleDurations returns a new
             // composition and that window would keep working on the old one.
-            if (comp._keybW != null) comp._keybW.Close();
+            if (comp._keybW != null) comp._keybW.Dispose();
 
             // Every duration is multiplied by 1/2, so a quarter note becomes an eighth.
             comp = comp.MultipleDurations(new Rational(1, 2));
@@ -245,7 +245,7 @@ namespace Muusikamalu
         private void multipleDurations2Button_Click(object sender, EventArgs e)
         {
             if (MusicPlayer.playing) return;
-            if (comp._keybW != null) comp._keybW.Close();
+            if (comp._keybW != null) comp._keybW.Dispose();
 
             // Every duration is multiplied by 2, so an eighth note becomes a quarter.
             comp = comp.MultipleDurations(new Rational(2, 1));

@@ -795,8 +795,14 @@ namespace Muusikamalu
 			return false;
 		}
 
+		/// <summary>
+		/// Mono ignores Close on another window while this modal editor is active, so the keyboard
+		/// window and the clip windows are disposed.
+		/// </summary>
 		private void OmaHelirida_FormClosingCloseAllKIW ()
 		{
+			if (comp._keybW != null) comp._keybW.Dispose ();
+
 			if (kIWLinks == null) return;
 			
 			// selfClosing is raised before the child windows are closed, so their closing handlers
@@ -806,7 +812,7 @@ namespace Muusikamalu
 			for (int i = 0; i < kIWLinks.Count; i++)
 			{
 				if (kIWLinks [i] != null)
-					kIWLinks [i].KIW.Close ();
+					kIWLinks [i].KIW.Dispose ();
 			}
 		}
 		
@@ -814,7 +820,7 @@ namespace Muusikamalu
 		{
 			if (MusicPlayer.playing) return;
 
-			if (comp._keybW != null) comp._keybW.Close();
+			if (comp._keybW != null) comp._keybW.Dispose();
 			
 			openFileDialog1.Filter = "Helindite JSON failid |*.Json";
 			
@@ -915,7 +921,7 @@ namespace Muusikamalu
 			// Clearing the file name keeps a later save from defaulting to the previous file.
 			saveFileDialog1.FileName = "";
 			
-			if (comp._keybW != null) comp._keybW.Close();
+			if (comp._keybW != null) comp._keybW.Dispose();
 
 			comp = new MusicComposition ();
 			

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Sanford.Multimedia.Midi;
 using Xunit;
 
 namespace Muusikamalu.Tests
@@ -105,6 +108,39 @@ namespace Muusikamalu.Tests
             Click(editor, "newComposition");
             Assert.True(editor.comp.Empty());
             editor.Close();
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")]
+        static extern int XCloseDisplay(IntPtr display);
+
+        [Fact]
+        public void ClosingTheEditorClosesItsClipAndKeyboardWindows()
+        {
+            Globals.memorySettings = new MusicMemorySettings { askToSave = false };
+            Globals.midiOutDevice = new OutputDevice(0);
+            var game = new MusicMemoryForm();
+            game.Show();
+            foreach (string button in new[] { "OKButton", "CancelB" })
+            {
+                var editor = new OmaHelirida(game.comp);
+                editor.Shown += (s, e) =>
+                {
+                    Click(editor, "keyboardInputWindow");
+                    Click(editor, "showKeyboard");
+                    // The X input focus goes to the editor, as when the user clicks into it.
+                    IntPtr display = XOpenDisplay(IntPtr.Zero);
+                    XSetInputFocus(display, editor.Handle, 0, IntPtr.Zero);
+                    XCloseDisplay(display);
+                    Click(editor, button);
+                };
+                editor.ShowDialog(game);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is KeyboardInputWindow || f is KeyboardWindow);
+            }
+            game.Close();
         }
 
         [Fact]
