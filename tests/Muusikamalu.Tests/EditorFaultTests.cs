@@ -144,6 +144,38 @@ namespace Muusikamalu.Tests
         }
 
         [Fact]
+        public void CustomArpeggioOrderWithNoEntriesIsAnsweredAndTheDialogStaysOpen()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            Arpeggio chordArp = editor.curArp, defaultArp = Globals.memorySettings.arp;
+            foreach (Form dialog in new Form[] { new ArpSettings(), new MuusikamaluConf() })
+            {
+                dialog.Show(editor);
+                ((ComboBox)dialog.Controls["arpDirectionCombo"]).SelectedIndex = 2;
+                dialog.Controls["arpCustomTxt"].Text = ";";
+                dialog.DialogResult = DialogResult.OK;
+                string caption = null;
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        caption = box.Text;
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                };
+                Application.Idle += answer;
+                dialog.Close();
+                Application.Idle -= answer;
+                Assert.Equal("!!!", caption);
+                Assert.False(dialog.IsDisposed);
+                dialog.Dispose();
+            }
+            Assert.Same(chordArp, editor.curArp);
+            Assert.Same(defaultArp, Globals.memorySettings.arp);
+            editor.Close();
+        }
+
+        [Fact]
         public void NMeasuresFromTheCursorTakeNMeasures()
         {
             MusicComposition comp = Piece(60, 62, 64, 65, 67, 69);
