@@ -10,7 +10,7 @@ namespace Muusikamalu.Tests
 {
     public class EditorFaultTests
     {
-        static void Click(Form form, string button) => ((Button)form.Controls[button]).PerformClick();
+        internal static void Click(Form form, string button) => ((Button)form.Controls[button]).PerformClick();
 
         static MusicComposition Piece(params int[] notes)
         {
@@ -154,19 +154,7 @@ namespace Muusikamalu.Tests
                 ((ComboBox)dialog.Controls["arpDirectionCombo"]).SelectedIndex = 2;
                 dialog.Controls["arpCustomTxt"].Text = ";";
                 dialog.DialogResult = DialogResult.OK;
-                string caption = null;
-                EventHandler answer = (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        caption = box.Text;
-                        ((Button)box.AcceptButton).PerformClick();
-                    }
-                };
-                Application.Idle += answer;
-                dialog.Close();
-                Application.Idle -= answer;
-                Assert.Equal("!!!", caption);
+                Assert.Equal(new List<string> { "!!!" }, EditorJobTests.AnswerMessageBoxes(dialog.Close));
                 Assert.False(dialog.IsDisposed);
                 dialog.Dispose();
             }

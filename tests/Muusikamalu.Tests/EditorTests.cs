@@ -10,18 +10,18 @@ namespace Muusikamalu.Tests
     public class EditorTests
     {
         /// <summary>
-        /// The own-sounds editor, shown, on a C major scale of whole notes.
+        /// The own-sounds editor, shown, on a C major scale of whole notes (50 ms each).
         /// </summary>
         internal static OmaHelirida ShowEditor()
         {
-            Globals.memorySettings = new MusicMemorySettings { askToSave = false };
+            Globals.memorySettings = new MusicMemorySettings { askToSave = false, durationOfUnit = 50 };
             Globals.midiOutDevice = new OutputDevice(0);
             var editor = new OmaHelirida(new MusicComposition(Globals.memorySettings));
             editor.Show();
             return editor;
         }
 
-        static List<int> FirstNotes(List<MusicChord> voice) => voice.Select(c => c.notes[0]).ToList();
+        internal static List<int> FirstNotes(List<MusicChord> voice) => voice.Select(c => c.notes[0]).ToList();
 
         [Fact]
         public void ClipTakesThePassageAndIsInsertedAtTheEditorsCursor()
