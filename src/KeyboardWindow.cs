@@ -723,7 +723,7 @@ namespace Muusikamalu {
 			if(disposing && (components != null)) {
 				components.Dispose();
 			}
-			if(disposing && comp._keybW == this) {
+			if(disposing && comp?._keybW == this) {
 				comp._keybW = null; comp.keybW = null;
 			}
 			base.Dispose(disposing);
