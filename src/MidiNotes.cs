@@ -64,9 +64,8 @@ namespace Muusikamalu
         }
         public static void AllNotesOff()
         {
-            // Note 127 is never visited by the n < 127 bound.
             for (int nChannel = 0; nChannel < 16; nChannel++)
-                for (int n = 0; n < 127; n++)
+                for (int n = 0; n < 128; n++)
                 {
                     if (!midiSounds[n, nChannel])
                         continue;
@@ -76,7 +75,7 @@ namespace Muusikamalu
         
         public static void ChannelOff(int channel)
         {
-            for (int n = 0; n < 127; n++)
+            for (int n = 0; n < 128; n++)
                 {
                     if (!midiSounds[n, channel])
                         continue;

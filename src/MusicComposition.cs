@@ -469,12 +469,8 @@ public class MusicComposition:AppSettings<MusicComposition>
             }
             else // Ots
             {
-                // Past the end, going forward clamps to the last key, while going backward goes to
-                // the first key.
-                if (forward)
-                    return this.timePosCursorKey[count - 1].absrPos;
-                else
-                    return this.timePosCursorKey[0].absrPos;
+                // Past the end, both directions clamp to the last key, the nearest earlier one.
+                return this.timePosCursorKey[count - 1].absrPos;
             }
         }
         public void FindFirstBegIRepNrAbsKeys(Rational currentBreak, out int begI,out int repNr)
@@ -1425,6 +1421,7 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
                 pState = Utils.GetPedalStateForInsert(position,voice,this,voiceI);
             else
                 pState = (EnumPedalState)pStateNullable;
+            chord.pedalState = pState;
             // Everything derived from the voices is rebuilt after an insert: breaks, repeats,
             // heights and texts.
             this.GenerateVoicesTimerBreaks();
@@ -1768,7 +1765,7 @@ repCount < repeats[index].count : repCount <= repeats[index].count;
             int resI;
             Utils.FindNsElementStringListBegin(compText, "-\n", repeatsNr, out resI);
             if (resI == -1)
-                return 0;
+                return -1;
             return resI + 1;
         }
         public int FindRepNrPosInText(string compText, int repNr, int repeatsNrPos)

@@ -81,6 +81,7 @@ namespace Muusikamalu
                 // A custom trill counts as starting at the principal note when its first entry is
                 // "0"; its length is the number of entries.
                 trillBeginAtPrincipalCBX.Checked = (tr.sequenceIStr[0] == "0");
+                trillLenUD.Maximum = Math.Max(trillLenUD.Maximum, tr.sequenceIStr.Count);
                 trillLenUD.Value = tr.sequenceIStr.Count;
                 trillBeginAtPrincipalCBX.Enabled = false;
                 trillLenUD.Enabled = false;
@@ -248,6 +249,7 @@ namespace Muusikamalu
                                 }
                         // For a custom trill, the note count is taken from the number of entries,
                         // overriding the disabled control.
+                        trillLenUD.Maximum = Math.Max(trillLenUD.Maximum, trIMsgs.Count);
                         trillLenUD.Value = trIMsgs.Count;          // kui oli vahepeal kogemata ka muudetud
                     }
                 // nüüd salvestamine

@@ -59,6 +59,9 @@ namespace Muusikamalu
                 return;
 
             int vListCurIndex = vListRefs[voiceI].SelectedIndex;
+            // With no row selected there is no place for the chord.
+            if (vListCurIndex == -1)
+                return;
 
             // The list box has one more row than the voice, the final-bar row at Items.Count - 1.
             // With the cursor on that row, or with append checked, a new chord is inserted.

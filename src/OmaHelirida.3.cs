@@ -339,7 +339,7 @@ namespace Muusikamalu
           comp.ShowCursor(true);
         }
       }
-      else if (e.KeyCode == Keys.Delete)
+      else if (e.KeyCode == Keys.Delete && ind < comp.voice1.Count)
       {
         comp.GetVoiceINext(ind, repNr, out int? iInd, out int ttInd);
         // Delete clears the syllable under the cursor first and then moves on to the next one, if

@@ -551,6 +551,9 @@ namespace Muusikamalu
 		{
 			int i = vListRefs [voiceI].SelectedIndex;
 
+			// With no row selected there is no place for the note.
+			if (i == - 1) return;
+
 			// A note is merged into the selected chord only when append mode is off and the
 			// selection is not the END row; otherwise a new chord is created.
 			bool insert = ! chordAppendChange.Checked && ! (i == vListRefs [voiceI].Items.Count - 1);

@@ -54,8 +54,9 @@ namespace Muusikamalu
                 // Begin-at-principal is derived from whether the first custom entry is "0", not
                 // from the stored flag.
                 this.trillBeginAtPrincipalCBX.Checked = tr.sequenceIStr[0] == "0";
-                // In custom mode the length always equals the number of entries. An entry count
-                // above the control's maximum throws.
+                // In custom mode the length always equals the number of entries; the control's
+                // maximum grows to a longer custom trill.
+                this.trillLenUD.Maximum = Math.Max(this.trillLenUD.Maximum, tr.sequenceIStr.Count);
                 this.trillLenUD.Value = tr.sequenceIStr.Count; //works better
                 this.trillBeginAtPrincipalCBX.Enabled = false;
                 this.trillLenUD.Enabled = false;
@@ -120,6 +121,7 @@ namespace Muusikamalu
                     return;
                 }
                 // The length is synced to the entry count before getcurTrillValues reads it.
+                this.trillLenUD.Maximum = Math.Max(this.trillLenUD.Maximum, trillSeqIStr.Count);
                 this.trillLenUD.Value = trillSeqIStr.Count;
             }
 

@@ -131,7 +131,7 @@ namespace Muusikamalu
                 ePos = index == 0 ? 0 : mColl[index - 1].Index + 1;
                 // The element ends just before the index-th separator. Example: sList "a|b|c|",
                 // sep "\|", index 1 gives ePos 2 and element "b".
-                int length = mColl[index].Index - sep.Length + 1 - ePos;
+                int length = mColl[index].Index - mColl[index].Length + 1 - ePos;
                 element = sList.Substring(ePos, length);
             }
         }
@@ -476,9 +476,9 @@ namespace Muusikamalu
             // A chord at the start of a repeat unit gets no pedal from its left neighbour;
             // otherwise it takes over the previous chord's state.
             EnumPedalState pState = comp.ChordIsAtRepBegin(voice, voiceI, position) ? EnumPedalState.NoPedal : voice[position - 1].pedalState;
-            // The new chord never inherits a marker: after PedalOn it is set to PedalOff, after
-            // PedalOff to NoPedal, and Pedal and NoPedal are kept as they are.
-            pState = pState == EnumPedalState.PedalOn ? EnumPedalState.PedalOff :
+            // The new chord never inherits a marker: after PedalOn it continues the block as Pedal,
+            // after PedalOff it gets NoPedal, and Pedal and NoPedal are kept as they are.
+            pState = pState == EnumPedalState.PedalOn ? EnumPedalState.Pedal :
                 (pState == EnumPedalState.PedalOff ? EnumPedalState.NoPedal : pState);
             return pState;
         }
@@ -559,6 +559,8 @@ namespace Muusikamalu
             // Position 0 maps to the start: voice index 0, position 0, repeat 1.
             if (curPos == 0)
                 return;
+            // A click after the end of the text stands for its last character.
+            curPos = Math.Min(curPos, compText.Length - 1);
 
 
             // Lookbehind and lookahead one character are read, so the last character is excluded.
@@ -1210,7 +1212,11 @@ namespace Muusikamalu
                 int height = gKeyb.rectangles[i].Height;
                 r = new Rectangle(x, y, width, height);
                 g.FillRectangle(brush, r);
+                if (brush != blackBrush && brush != whiteBrush)
+                    brush.Dispose();
             }
+            blackBrush.Dispose();
+            whiteBrush.Dispose();
         }
 
         public static void cursorScrollBar_Scroll(MusicComposition comp, TrackBar cursorScrollBar, bool forward=true)

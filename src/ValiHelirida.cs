@@ -58,6 +58,7 @@ namespace Muusikamalu
 			DialogResult dr = DialogResult.None;
 			OmaHelirida helid = new OmaHelirida((Owner as MusicMemoryForm).comp);
 			dr = helid.ShowDialog(this);
+			helid.Dispose();
 
 			// OK in the custom dialog also closes this one with OK.
 			if (dr == DialogResult.OK)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Sanford.Multimedia.Midi;
@@ -41,7 +42,77 @@ namespace Muusikamalu.Tests
             editor.comp.SetCursor(0, 1, 1);
             Click(editor, "voice1Pedal");
             Assert.All(voice, c => Assert.Equal(EnumPedalState.NoPedal, c.pedalState));
+
+            // A chord put in right after the press is held by the pedal too.
+            Click(editor, "voice1Pedal");
+            editor.comp.SetCursor(0, 2, 1);
+            editor.comp.ShowCursor(true);
+            Click(editor, "addNoteButton");
+            Assert.Equal(EnumPedalState.PedalOn, voice[1].pedalState);
+            Assert.All(voice.Skip(2), c => Assert.Equal(EnumPedalState.Pedal, c.pedalState));
             editor.Close();
+        }
+
+        [Fact]
+        public void AddingWithNoRowSelectedChangesNothing()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            ((CheckBox)editor.Controls["chordAppendChange"]).Checked = false;
+            ((ListBox)editor.Controls["voice1List"]).SelectedIndex = -1;
+            Click(editor, "addChordButton");
+            Click(editor, "addNoteButton");
+            Assert.Equal(new List<int> { 60, 62, 64, 65, 67, 69, 71, 72 }, EditorTests.FirstNotes(editor.comp.voice1));
+            Assert.All(editor.comp.voice1, c => Assert.Single(c.notes));
+            editor.Close();
+        }
+
+        [Fact]
+        public void LyricTextTakesDeleteAndAClickAfterItsEnd()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            var text = (RichTextBox)editor.Controls["textOfComp"];
+            editor.comp.voice1[7].chordTexts[0] = "lo";
+            editor.comp.SetCursor(0, 8, 1);
+            typeof(OmaHelirida).GetMethod("textOfComp_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(editor, new object[] { text, new KeyEventArgs(Keys.Delete) });
+            Assert.Equal("lo", editor.comp.voice1[7].chordTexts[0]);
+
+            typeof(OmaHelirida).GetMethod("textOfComp_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(editor, new object[] { text, new MouseEventArgs(MouseButtons.Left, 1, text.Width - 5, text.Height - 5, 0) });
+            Assert.Equal(7, editor.comp.cursor.ind[0]);
+            editor.Close();
+        }
+
+        [Fact]
+        public void CustomTrillLongerThanTheNoteCountBoxIsKeptAndOpensAgain()
+        {
+            OmaHelirida editor = EditorTests.ShowEditor();
+            string trill = string.Join(";", Enumerable.Repeat("0;1", 51));
+            foreach (Form dialog in new Form[] { new TrillSettings(), new MuusikamaluConf() })
+            {
+                dialog.Show(editor);
+                ((CheckBox)dialog.Controls["trillCustomCBX"]).Checked = true;
+                dialog.Controls["trillCustomRTB"].Text = trill;
+                dialog.DialogResult = DialogResult.OK;
+                dialog.Close();
+                Assert.True(dialog.IsDisposed);
+            }
+            Assert.Equal(102, editor.curTrill.sequenceIStr.Count);
+            Assert.Equal(102, Globals.memorySettings.trill.sequenceIStr.Count);
+            foreach (Form dialog in new Form[] { new TrillSettings(), new MuusikamaluConf() })
+            {
+                dialog.Show(editor);
+                Assert.Equal(trill, dialog.Controls["trillCustomRTB"].Text);
+                dialog.Dispose();
+            }
+            editor.Close();
+        }
+
+        [Fact]
+        public void ElementOfASeparatedListEndsBeforeItsSeparator()
+        {
+            Utils.FindNsElementStringList("a|b|c|", "\\|", 1, out int position, out string element);
+            Assert.Equal((2, "b"), (position, element));
         }
 
         [Fact]
