@@ -183,7 +183,6 @@ namespace Muusikamalu {
 		}
 
 		private void textOfComp_KeyDown(object sender, KeyEventArgs e) {
-			RichTextBox textOfComp = (RichTextBox) sender;
 			if(Utils.textOfComp_KeyDown((RichTextBox) sender, e.KeyData)) e.Handled = true;
 		}
 

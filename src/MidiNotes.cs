@@ -14,7 +14,7 @@ namespace Muusikamalu
         static MidiNotes()
         {
             // Indexed [note, channel]: 128 MIDI notes by 16 channels.
-            midiSounds = new bool[128, 16];
+            midiSounds = new bool[Constants.MidinotesCount, 16];
         }
 
         public static void NoteListOn(List<int> noteList, int channel, int volume)
@@ -65,7 +65,7 @@ namespace Muusikamalu
         public static void AllNotesOff()
         {
             for (int nChannel = 0; nChannel < 16; nChannel++)
-                for (int n = 0; n < 128; n++)
+                for (int n = 0; n < Constants.MidinotesCount; n++)
                 {
                     if (!midiSounds[n, nChannel])
                         continue;
@@ -75,7 +75,7 @@ namespace Muusikamalu
         
         public static void ChannelOff(int channel)
         {
-            for (int n = 0; n < 128; n++)
+            for (int n = 0; n < Constants.MidinotesCount; n++)
                 {
                     if (!midiSounds[n, channel])
                         continue;
@@ -122,7 +122,7 @@ namespace Muusikamalu
 
                 if (!toOrnI)
                 {
-                    bool arpNoPed, trillNoPed;
+                    bool arpNoPed;
 
                     if (!trillPart)
                         if (chord.arp == null || chord.arp.ped == false)
@@ -132,7 +132,6 @@ namespace Muusikamalu
                     else
                         arpNoPed = !chord.trill.ped;
 
-                    trillNoPed = arpNoPed;
                     // Without pedal, the previous step is released before the next one sounds.
                     if (arpNoPed)
                         NoteListOff(chord.ornSequenceList[ornI - 1], channel);

@@ -409,7 +409,6 @@ namespace Muusikamalu
             Constants.ChordNamesSlashBass.N.TryGetValue(key, out chordName_Bass);
             if (chordName_Bass.Item1 == null) return "";
 
-            beginNote = notes[0];
             chordName = chordName_Bass.Item1;
 
             beginNote = notes[chordName_Bass.Item2];
@@ -650,9 +649,6 @@ namespace Muusikamalu
             {
                 computerHelper = 0;
                 arpNumber = index;
-
-                computerHelper = 0;
-                arpNumber = index;
                 while (arpNumber < 0)
                 {
                     arpNumber = arpNumber + chordLen;
@@ -677,7 +673,7 @@ namespace Muusikamalu
             if (key == -1)
             {
                 returnable = principal + note;
-                return returnable >= 0 && returnable < 128 ? returnable : -1;
+                return returnable >= 0 && returnable < Constants.MidinotesCount ? returnable : -1;
             }
 
             // Shifts the notes into a space where the mode's scale uses only white keys, steps
@@ -699,7 +695,7 @@ namespace Muusikamalu
                 }
             }
             returnable = returnable + keyShift;
-            return returnable >= 0 && returnable < 128 ? returnable : -1;
+            return returnable >= 0 && returnable < Constants.MidinotesCount ? returnable : -1;
         }
 
         public void AddTrillSequenceOrnament(int compKey, EnumMode compMode)

@@ -195,11 +195,11 @@ namespace Muusikamalu
             Font font = voice1List.Font;
             // Index == Count is the extra final-bar row, which has no chord behind it and gets a
             // fixed size of 10. A stored size of 0 also falls back to 10.
-            int specialI = e.Index == comp.voice1.Count ? 10 : comp.voice1[e.Index].itemFontSize;
-            specialI = specialI == 0 ? 10 : specialI;
+            int fontSize = e.Index == comp.voice1.Count ? 10 : comp.voice1[e.Index].itemFontSize;
+            fontSize = fontSize == 0 ? 10 : fontSize;
             // A new font is made for each item at the chord's own size and disposed after drawing,
             // so one font is never reused across items.
-            font = new System.Drawing.Font(voice1List.Font.Name, specialI); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
+            font = new System.Drawing.Font(voice1List.Font.Name, fontSize); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
             e.Graphics.DrawString(voice1List.Items[e.Index].ToString(), font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
             font.Dispose();
@@ -223,9 +223,9 @@ namespace Muusikamalu
                 return;
             Brush brush = Brushes.Black;
             Font font = voice2List.Font;
-            int specialI = e.Index == comp.voice2.Count ? 10 : comp.voice2[e.Index].itemFontSize;
-            specialI = specialI == 0 ? 10 : specialI;
-            font = new System.Drawing.Font(voice2List.Font.Name, specialI); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
+            int fontSize = e.Index == comp.voice2.Count ? 10 : comp.voice2[e.Index].itemFontSize;
+            fontSize = fontSize == 0 ? 10 : fontSize;
+            font = new System.Drawing.Font(voice2List.Font.Name, fontSize); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
             e.Graphics.DrawString(voice2List.Items[e.Index].ToString(), font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
             font.Dispose();
@@ -296,9 +296,9 @@ namespace Muusikamalu
                 return;
             Brush brush = Brushes.Black;
             Font font = voice3List.Font;
-            int specialI = e.Index == comp.voice3.Count ? 10 : comp.voice3[e.Index].itemFontSize;
-            specialI = specialI == 0 ? 10 : specialI;
-            font = new System.Drawing.Font(voice3List.Font.Name, specialI); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
+            int fontSize = e.Index == comp.voice3.Count ? 10 : comp.voice3[e.Index].itemFontSize;
+            fontSize = fontSize == 0 ? 10 : fontSize;
+            font = new System.Drawing.Font(voice3List.Font.Name, fontSize); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
             e.Graphics.DrawString(voice3List.Items[e.Index].ToString(), font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
             font.Dispose();
@@ -319,9 +319,9 @@ namespace Muusikamalu
                 return;
             Brush brush = Brushes.Black;
             Font font = voice4List.Font;
-            int specialI = e.Index == comp.voice4.Count ? 10 : comp.voice4[e.Index].itemFontSize;
-            specialI = specialI == 0 ? 10 : specialI;
-            font = new System.Drawing.Font(voice4List.Font.Name, specialI); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
+            int fontSize = e.Index == comp.voice4.Count ? 10 : comp.voice4[e.Index].itemFontSize;
+            fontSize = fontSize == 0 ? 10 : fontSize;
+            font = new System.Drawing.Font(voice4List.Font.Name, fontSize); //Seda ülespool funktsiooni kasutades itemFontSize == 9 voi 15 ei tööta
             e.Graphics.DrawString(voice4List.Items[e.Index].ToString(), font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
             font.Dispose();

@@ -398,7 +398,6 @@ namespace Muusikamalu
     #endregion
     #region Suppress typing
     private void textOfComp_KeyDown(object sender, KeyEventArgs e) {
-      RichTextBox textOfComp = (RichTextBox)sender;
       if (Utils.textOfComp_KeyDown((RichTextBox)sender, e.KeyData))
         e.Handled = true;
     }

@@ -494,10 +494,10 @@ namespace Muusikamalu
 			else
 				Utils.ChangeComboSelectedIndex (this, pickupMeasureCombo, comp.pickupMeasureInd, controlsBlackList);
 
-			splitIntervalUpDown.Value = (decimal) comp.splitInterval;
+			splitIntervalUpDown.Value = comp.splitInterval;
 
 			// A stored volume of 0 is shown as 127.
-			defaultVolume.Value = (decimal) (comp.defaultVolume == 0 ? 127 : comp.defaultVolume);
+			defaultVolume.Value = comp.defaultVolume == 0 ? 127 : comp.defaultVolume;
 
 			comp.CreateTextsOfComposition ();
 
@@ -1033,7 +1033,7 @@ namespace Muusikamalu
 
 			// The combo index maps through compInstrumentList to the instrument number; picking
 			// the instrument the voice already uses does not add a history entry.
-			int ins = (int) comp.compInstrumentList [i];
+			int ins = comp.compInstrumentList [i];
 			
 			if (ins == comp.voice2Instrument) return;
 			
@@ -1056,7 +1056,7 @@ namespace Muusikamalu
 			
 			if (Utils.BlackListControlAndRemove (cB.Name, controlsBlackList)) return;
 
-			int ins = (int) comp.compInstrumentList [i];
+			int ins = comp.compInstrumentList [i];
 			
 			if (ins == comp.voice3Instrument) return;
 			
@@ -1079,7 +1079,7 @@ namespace Muusikamalu
 			
 			if (Utils.BlackListControlAndRemove (cB.Name, controlsBlackList)) return;
 
-			int ins = (int) comp.compInstrumentList [i];
+			int ins = comp.compInstrumentList [i];
 			
 			if (ins == comp.voice4Instrument) return;
 			
@@ -1102,7 +1102,7 @@ namespace Muusikamalu
 			
 			if (Utils.BlackListControlAndRemove (cB.Name, controlsBlackList)) return;
 
-			int ins = (int) comp.compInstrumentList [i];
+			int ins = comp.compInstrumentList [i];
 			
 			if (ins == comp.voice1Instrument) return;
 			
