@@ -232,7 +232,7 @@ namespace Muusikamalu
     }
     #endregion Interfaces
 
-    #region MIDIEnums.cs
+    #region MIDIEnums
     /// <summary>
     /// Members take values 0..127 in order; for example midiAcousticGrandPiano is 0 and midiGunshot
     /// is 127. The midiEmpty entries keep the later members at their numbers, so removing or

@@ -95,7 +95,7 @@ namespace Muusikamalu {
 			Utils.keysPanel_Paint(gKeyb, keysPanel, g);
 
 		}
-		private void cursorScrollBar_Scroll1(object sender, EventArgs e) {
+		private void cursorScrollBar_Scroll(object sender, EventArgs e) {
 			TrackBar self = (TrackBar) sender;
 			Utils.cursorScrollBar_Scroll(comp, self, false);
 		}
@@ -367,7 +367,7 @@ namespace Muusikamalu {
 			this.cursorScrollBar.SmallChange = 5;
 			this.cursorScrollBar.TabIndex = 2;
 			this.cursorScrollBar.TabStop = false;
-			this.cursorScrollBar.Scroll += new System.EventHandler(this.cursorScrollBar_Scroll1);
+			this.cursorScrollBar.Scroll += new System.EventHandler(this.cursorScrollBar_Scroll);
 			// 
 			// playFromCursor
 			// 

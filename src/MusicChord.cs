@@ -375,11 +375,11 @@ namespace Muusikamalu
             if (!more_than_an_octave)
             {
                 revolveCounter = 1;
-                List<int> notes_tempG = new List<int>(normalized);
+                List<int> rotatedNotes = new List<int>(normalized);
                 for (; revolveCounter <= notes.Count - 1; revolveCounter++)
                 {
-                    Utils.MakeReducedInversion(notes_tempG);
-                    string tempKey = Utils.MakeKey(notes_tempG);
+                    Utils.MakeReducedInversion(rotatedNotes);
+                    string tempKey = Utils.MakeKey(rotatedNotes);
 
                     Constants.ChordNames.N.TryGetValue(tempKey, out chordName);
                     if (chordName != null)
@@ -608,14 +608,14 @@ namespace Muusikamalu
         {
             List<int> listToAdd = new List<int>();
             int sepind = elementStr.IndexOf("|");
-            string forindi = elementStr;
+            string indexesPart = elementStr;
             // The part after "|" is a repeat suffix that GetXLenFromString reads. Only the part
             // before it is split on ":" into simultaneous indexes.
-            if (sepind > 0) forindi = elementStr.Substring(0, sepind);
+            if (sepind > 0) indexesPart = elementStr.Substring(0, sepind);
 
-            List<string> addelement1 = new List<string>(forindi.Split(":"[0]));
+            List<string> indexStrings = new List<string>(indexesPart.Split(":"[0]));
             int p;
-            foreach (string s in addelement1)
+            foreach (string s in indexStrings)
                 if (Int32.TryParse(s, out p))
                     listToAdd.Add(p);
                 else

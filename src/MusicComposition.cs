@@ -638,9 +638,9 @@ public class MusicComposition:AppSettings<MusicComposition>
                                 // Each arpeggio step takes chordLen/effArpLen scaled by arp.time.
                                 // For example, chordLen 1, effArpLen 4 and time 1/2 give 1/8 for
                                 // each step.
-                                Rational helpVar = chordLen / effArpLen;
-                                helpVar = helpVar * arpTime;
-                                helpVar = helpVar.CanonicalForm;
+                                Rational stepDuration = chordLen / effArpLen;
+                                stepDuration = stepDuration * arpTime;
+                                stepDuration = stepDuration.CanonicalForm;
 
                                 // One place in the list is automatically taken by chord                            
                                 for (int arpI = 1; arpI < arpLen; arpI++)
@@ -648,10 +648,10 @@ public class MusicComposition:AppSettings<MusicComposition>
                                     if (m.arp.direction == EnumArpeggioDirection.Custom)
                                     {
                                         int currArpXLen = m.GetXLenFromString(m.arp.sequenceIStr[arpI - 1]);
-                                        chordBreak = chordBreak + helpVar * currArpXLen;
+                                        chordBreak = chordBreak + stepDuration * currArpXLen;
                                     }
                                     else
-                                        chordBreak = chordBreak + helpVar;
+                                        chordBreak = chordBreak + stepDuration;
                                     chordBreak = chordBreak.CanonicalForm;
                                     this.addInfoAt(chordBreak, i, j, EnumVoiceState.Arp, 0, 0, 0, arpI);
                                 }
@@ -660,7 +660,7 @@ public class MusicComposition:AppSettings<MusicComposition>
                             {
                                 int effTrillLen = m.GetEffectiveTrillLen();
                                 Rational trillTime = new Rational(m.trill.timeNum, m.trill.timeDenom);
-                                Rational helpVar = chordLen * trillTime / effTrillLen;
+                                Rational stepDuration = chordLen * trillTime / effTrillLen;
                                 if (isArp)
                                 {
                                     int lastArpX = 1; //If degrees, no X element needed
@@ -673,10 +673,10 @@ public class MusicComposition:AppSettings<MusicComposition>
                                     bool ornHasBeenShortenned = arpTime == 1 || trillTime == 1 || arpTime + trillTime - arpTimePerStep > 1;
                                     if (ornHasBeenShortenned)
                                     {
-                                        helpVar *= 1 - arpTime + arpTimePerStep;
+                                        stepDuration *= 1 - arpTime + arpTimePerStep;
                                     }
                                 }
-                                helpVar = helpVar.CanonicalForm;
+                                stepDuration = stepDuration.CanonicalForm;
                                 int sequenceLen = m.ornSequenceList.Count;
                                 // Sequence entries before this index belong to the chord and the
                                 // arpeggio, so the trill steps start after them.
@@ -686,10 +686,10 @@ public class MusicComposition:AppSettings<MusicComposition>
                                     if (m.trill.sequenceIStr.Count > 0)
                                     {
                                         int currTrillXLen = m.GetXLenFromString(m.trill.sequenceIStr[strI]);
-                                        chordBreak = chordBreak + helpVar * currTrillXLen;
+                                        chordBreak = chordBreak + stepDuration * currTrillXLen;
                                     }
                                     else
-                                        chordBreak = chordBreak + helpVar;
+                                        chordBreak = chordBreak + stepDuration;
                                     chordBreak = chordBreak.CanonicalForm;
                                     this.addInfoAt(chordBreak, i, j, EnumVoiceState.Trill, 0, 0, 0, trillI);
                                 }

@@ -423,7 +423,7 @@ namespace Muusikamalu
             return index > repEnd ? index : index + 1;
         }
 
-        public static void CorrectVoicePedalState1(MusicComposition comp, List<MusicChord> voice)
+        public static void CorrectInsertedVoicePedalState(MusicComposition comp, List<MusicChord> voice)
         {
             // Paldejada korrigeerimine peale voice part insert only
             if (voice.Count == 0)
@@ -431,14 +431,14 @@ namespace Muusikamalu
             int index = 0;
             EnumPedalState pState = EnumPedalState.PedalOff;
             while (index < voice.Count)
-                index = CorrectVoicePedalState1(comp, voice, index, ref pState);
+                index = CorrectInsertedVoicePedalState(comp, voice, index, ref pState);
         }
 
         /// <summary>
         /// Passes through repeat block without reDrawList.
         /// For insert voice. Works without repeat block cheching
         /// </summary>
-        public static int CorrectVoicePedalState1(MusicComposition comp, List<MusicChord> voice, int index, ref EnumPedalState pState)
+        public static int CorrectInsertedVoicePedalState(MusicComposition comp, List<MusicChord> voice, int index, ref EnumPedalState pState)
         {
             // The whole voice is treated as one block; repeat boundaries are ignored here.
             int repEnd = voice.Count - 1;
@@ -1291,14 +1291,14 @@ namespace Muusikamalu
 
         #region textOfComp handlers
 
-        public static bool textOfComp_KeyDown(RichTextBox richTextBox1, Keys eKeyData)
+        public static bool textOfComp_KeyDown(RichTextBox rtb, Keys eKeyData)
         {
             // Returning true marks the key as one the caller handles: Up on the first line, Down
             // on the last line, and Back, Delete, Left and Right.
-            if ((richTextBox1.GetLineFromCharIndex(richTextBox1.SelectionStart) == 0
+            if ((rtb.GetLineFromCharIndex(rtb.SelectionStart) == 0
                 && eKeyData == Keys.Up) ||
                 (
-                    richTextBox1.GetLineFromCharIndex(richTextBox1.SelectionStart) == richTextBox1.GetLineFromCharIndex(richTextBox1.TextLength)
+                    rtb.GetLineFromCharIndex(rtb.SelectionStart) == rtb.GetLineFromCharIndex(rtb.TextLength)
                     && eKeyData == Keys.Down) ||
                     eKeyData == Keys.Back || eKeyData == Keys.Delete || eKeyData == Keys.Left ||
                     eKeyData == Keys.Right
