@@ -125,7 +125,7 @@ namespace Muusikamalu {
         /// <summary>
         /// graafilise klaviatuuri heli sisse/välja ja kanalite valitud info
         /// </summary>
-        public Dictionary<int, (bool OnOf, int channels)> notes;
+        public Dictionary<int, (bool onOff, int channels)> notes;
         public int notesFirst;
         public int notesLast;
         public bool editNotesAdd = false;
@@ -167,12 +167,12 @@ namespace Muusikamalu {
         public void CreateKeyboardNotes(bool useOld = false) {
             if(useOld && notes != null) {
                 var oldNotes = notes;
-                notes = new Dictionary<int, (bool oo, int channels)>();
-                bool oo;
+                notes = new Dictionary<int, (bool onOff, int channels)>();
+                bool onOff;
                 int channels;
                 for(int n = notesFirst; n <= notesLast; n++) {
-                    if(oldNotes.ContainsKey(n)) { oo = oldNotes[n].OnOf; channels = oldNotes[n].channels; } else { oo = false; channels = 0; }
-                    notes.Add(n, (oo, channels));
+                    if(oldNotes.ContainsKey(n)) { onOff = oldNotes[n].onOff; channels = oldNotes[n].channels; } else { onOff = false; channels = 0; }
+                    notes.Add(n, (onOff, channels));
                 }
             } else {
                 notes = new Dictionary<int, (bool, int)>();

@@ -187,10 +187,10 @@ namespace Muusikamalu.Tests
             Click(editor, "showKeyboard");
             KeyboardWindow keyboard = editor.comp._keybW;
             Assert.Same(editor.comp, keyboard.comp);
-            Assert.True(keyboard.gKeyb.notes[64].OnOf);
+            Assert.True(keyboard.gKeyb.notes[64].onOff);
             CursorAt(editor, 4);
-            Assert.True(keyboard.gKeyb.notes[67].OnOf);
-            Assert.False(keyboard.gKeyb.notes[64].OnOf);
+            Assert.True(keyboard.gKeyb.notes[67].onOff);
+            Assert.False(keyboard.gKeyb.notes[64].onOff);
 
             Click(editor, "addNoteButton");
             Click(editor, "restoreBackBtn");
